@@ -1,0 +1,8 @@
+namespace OPMS_V1.ErrorHandling
+{
+    public partial class Error505
+    {
+        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.Panel Panel1;
+    }
+}
