@@ -325,13 +325,13 @@ namespace OPMS_V1
 
             if (BuySearch.Suburb.ToString() != "")
             {
-                Response.Redirect("public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + BuySearch.Suburb.ToString() + "&minPrice=" + BuySearch.minprice.ToString() + "&maxPrice=" + BuySearch.maxprice.ToString() + "&numBedRoom=" + BuySearch.bedrooms.ToString());
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + BuySearch.Suburb.ToString() + "&minPrice=" + BuySearch.minprice.ToString() + "&maxPrice=" + BuySearch.maxprice.ToString() + "&numBedRoom=" + BuySearch.bedrooms.ToString());
             }
             else if (txtSuburb.Text.ToString() != "")
             {
                 // Price and bedroom text boxes are passed through as typed, including empty
                 // strings.
-                Response.Redirect("public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + txtSuburb.Text.ToString() + "&minPrice=" + txtMinPrice.Text.ToString() + "&maxPrice=" + txtMaxPrice.Text.ToString() + "&numBedRoom=" + txtBedRoom.Text.ToString());
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + txtSuburb.Text.ToString() + "&minPrice=" + txtMinPrice.Text.ToString() + "&maxPrice=" + txtMaxPrice.Text.ToString() + "&numBedRoom=" + txtBedRoom.Text.ToString());
             }
             else
             {
@@ -347,7 +347,7 @@ namespace OPMS_V1
                 
                 // The area-list search sends the price and bedroom keys with empty values, so the
                 // URL always has the same set of keys.
-                Response.Redirect("public/searchProperty.aspx?&Mode=" + Request["Mode"] + parameter + "&minPrice=" + "" + "&maxPrice=" + "" + "&numBedRoom=" + "");
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + parameter + "&minPrice=" + "" + "&maxPrice=" + "" + "&numBedRoom=" + "");
             }
 
 

@@ -14,8 +14,8 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
     {
         #region Variable Declaration
         //string for connecting, opening and closing connection to database
-        private const string connString = @"server=localhost;database=OPMS;Integrated Security=SSPI";
-        SqlConnection conn = new SqlConnection(@"server=localhost;database=OPMS;Integrated Security=SSPI");
+        private static readonly string connString = System.Configuration.ConfigurationManager.ConnectionStrings["OPMSConnectionString"].ConnectionString;
+        SqlConnection conn = new SqlConnection(connString);
         public System.Data.DataSet retrieveDistrictArea(string selectedDistricts)
         {
             

@@ -8,10 +8,10 @@ namespace OPMS_V1.DOL
 {
     public class ListStates
     {
-        const string connString = "server=localhost;database=OPMS;Integrated Security=SSPI";
+        static readonly string connString = System.Configuration.ConfigurationManager.ConnectionStrings["OPMSConnectionString"].ConnectionString;
 
         SqlDataReader reader = null;
-        SqlConnection conn = new SqlConnection("server=localhost;database=OPMS;Integrated Security=SSPI");
+        SqlConnection conn = new SqlConnection(connString);
 
 
         public List<string> retrieveDistrictStates(String statename)

@@ -16,8 +16,8 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
         //string for connecting, opening and closing connection to database
         //reader object for storing return row results from database
             #region Variable Declaration
-            private const string connString = @"server=localhost;database=OPMS;Integrated Security=SSPI";
-            SqlConnection conn = new SqlConnection(@"server=localhost;database=OPMS;Integrated Security=SSPI");
+            private static readonly string connString = System.Configuration.ConfigurationManager.ConnectionStrings["OPMSConnectionString"].ConnectionString;
+            SqlConnection conn = new SqlConnection(connString);
             SqlDataReader reader = null;
             #endregion
 

@@ -7,10 +7,10 @@ namespace OPMS_V1.DOL
 {
     public class UserDOL
     {
-        private SqlConnection conn = new SqlConnection("server=localhost;database=OPMS;Integrated Security=SSPI");
+        private SqlConnection conn = new SqlConnection(connString);
         private SqlDataReader reader = null;
 
-        private const string connString = "server=localhost;database=OPMS;Integrated Security=SSPI";
+        private static readonly string connString = System.Configuration.ConfigurationManager.ConnectionStrings["OPMSConnectionString"].ConnectionString;
         public DataSet Get_UserDetails(string accountname)
         {
             DataSet ds = new DataSet();

@@ -5,10 +5,10 @@ namespace OPMS_V1.DOL
 {
     public class advertiseDOL
     {
-        private SqlConnection conn = new SqlConnection("server=localhost;database=OPMS;Integrated Security=SSPI");
+        private SqlConnection conn = new SqlConnection(connString);
         private SqlDataReader reader = null;
 
-        private const string connString = "server=localhost;database=OPMS;Integrated Security=SSPI";
+        private static readonly string connString = System.Configuration.ConfigurationManager.ConnectionStrings["OPMSConnectionString"].ConnectionString;
 
         public bool checkTaskID(string taskId)
         {

@@ -266,7 +266,7 @@ namespace OPMS_V1.Public.ManageAds
 
             try
             {
-                manage.propertyEdit(propertyType, propertyAdID);
+                manage.propertyEdit(propertyAdID, propertyType);
                 isSelected = true;
             }
             catch (Exception)
@@ -293,7 +293,7 @@ namespace OPMS_V1.Public.ManageAds
 
             try
             {
-                manage.propertyEdit(propertyType, propertyAdID);
+                manage.propertyEdit(propertyAdID, propertyType);
                 isSelected = true;
             }
             catch (Exception)

@@ -8,7 +8,7 @@ namespace OPMS_V1.Restricted.Admin
 {
     public partial class ViewFeedbacks : System.Web.UI.Page
     {
-        Feedback feedback = new Feedback();
+        BOL.Feedback feedback = new BOL.Feedback();
 
         protected void Page_Load(object sender, EventArgs e)
         {

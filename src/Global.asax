@@ -1,0 +1,1 @@
+<%@ Application Inherits="OPMS_V1.Global" Language="C#" %>
