@@ -13,6 +13,7 @@ dotnet build OPMS_V1.sln -v q -nologo >"$RUN/build.log" 2>&1 || { cat "$RUN/buil
 wait_port() { for _ in $(seq 1 120); do (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0; sleep 0.5; done; echo "port $1 did not open" >&2; return 1; }
 
 # PostgreSQL, with the OPMS database loaded fresh
+[ -n "$(pg_lsclusters -h)" ] || pg_createcluster "$(ls /usr/lib/postgresql | sort -V | tail -1)" main >/dev/null
 read -r PGVER PGCLUSTER < <(pg_lsclusters -h | awk '{print $1, $2; exit}')
 pg_ctlcluster "$PGVER" "$PGCLUSTER" start 2>/dev/null || true
 wait_port 5432

@@ -77,7 +77,7 @@
                                 <asp:TextBox ID="txtLastName" runat="server" />
                                 <asp:RegularExpressionValidator ID="regexLastName" runat="server" ControlToValidate="txtLastName" ValidationExpression="[a-zA-Z '\-]{1,50}" ErrorMessage="Letters only" Display="Dynamic" /><br />
                                 <asp:Label ID="Label10" runat="server" Text="Sex" />
-                                <asp:RadioButton ID="rdbMale" runat="server" GroupName="Sex" Text="Male" />
+                                <asp:RadioButton ID="rdbMale" runat="server" GroupName="Sex" Text="Male" Checked="true" />
                                 <asp:RadioButton ID="rdbFemale" runat="server" GroupName="Sex" Text="Female" />
                             </asp:Panel>
                         </asp:Panel>

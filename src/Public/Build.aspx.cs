@@ -141,14 +141,14 @@ namespace OPMS_V1.Public
             Session["FloorNo"] = txtFloor.Text.Trim();
             Session["HouseSize"] = txtHouseSize.Text.Trim();
             Session["YearBuilt"] = txtYearBuilt.Text.Trim();
-            //Land: a standard block has 4 sides; "0" is PreviewAd's "no street width"
+            //Land: a standard block has 4 sides
             Session["NumberHomes"] = txtNumberHomes.Text.Trim();
             Session["Standard"] = rdbStandard.Checked ? "4" : "";
             Session["NonStandard"] = rdbStandard.Checked ? "" : txtSides.Text.Trim();
             Session["Frontage"] = txtFrontage.Text.Trim();
             Session["Depth"] = txtDepth.Text.Trim();
             Session["StreetFacing"] = txtStreetFacing.Text.Trim();
-            Session["StreetWidth"] = Empty(txtStreetWidth) ? "0" : txtStreetWidth.Text.Trim();
+            Session["StreetWidth"] = txtStreetWidth.Text.Trim();
             //Ad and contact
             Session["Heading"] = txtHeading.Text.Trim();
             Session["Description"] = txtDescription.Text.Trim();

@@ -53,7 +53,7 @@
                     <asp:TextBox ID="txtLastName" runat="server" />
                     <asp:RegularExpressionValidator ID="regexLastName" runat="server" ControlToValidate="txtLastName" ValidationExpression="[a-zA-Z '\-]{1,50}" ErrorMessage="Letters only" Display="Dynamic" /><br />
                     <asp:Label ID="Label3" runat="server" Text="Sex" />
-                    <asp:RadioButton ID="rdbMale" runat="server" GroupName="Sex" Text="Male" />
+                    <asp:RadioButton ID="rdbMale" runat="server" GroupName="Sex" Text="Male" Checked="true" />
                     <asp:RadioButton ID="rdbFemale" runat="server" GroupName="Sex" Text="Female" /><br />
                     <asp:Label ID="Label4" runat="server" Text="Date of birth" AssociatedControlID="txtDOB" />
                     <asp:TextBox ID="txtDOB" runat="server" />

@@ -7,11 +7,11 @@
     </asp:Panel>
     <asp:Panel ID="Panel2" runat="server" GroupingText="1. How do you feel?">
         <asp:Label ID="Label1" runat="server" Text="Click one:" />
-        Cool <asp:ImageButton ID="btncool" runat="server" ImageUrl="~/Images/Emoticon1.gif" AlternateText="Cool" ToolTip="Cool" OnClick="btncool_Click" />
-        Happy <asp:ImageButton ID="btnHappy" runat="server" ImageUrl="~/Images/Emoticon2.gif" AlternateText="Happy" ToolTip="Happy" OnClick="btnHappy_Click" />
+        Cool <asp:ImageButton ID="btncool" runat="server" ImageUrl="~/Images/Emoticon5.gif" AlternateText="Cool" ToolTip="Cool" OnClick="btncool_Click" />
+        Happy <asp:ImageButton ID="btnHappy" runat="server" ImageUrl="~/Images/Emoticon4.gif" AlternateText="Happy" ToolTip="Happy" OnClick="btnHappy_Click" />
         Fine <asp:ImageButton ID="btnFine" runat="server" ImageUrl="~/Images/Emoticon3.gif" AlternateText="Fine" ToolTip="Fine" OnClick="btnFine_Click" />
-        Sad <asp:ImageButton ID="btnsad" runat="server" ImageUrl="~/Images/Emoticon4.gif" AlternateText="Sad" ToolTip="Sad" OnClick="btnsad_Click" />
-        Angry <asp:ImageButton ID="btnverysad" runat="server" ImageUrl="~/Images/Emoticon5.gif" AlternateText="Angry" ToolTip="Angry" OnClick="btnverysad_Click" />
+        Sad <asp:ImageButton ID="btnsad" runat="server" ImageUrl="~/Images/Emoticon2.gif" AlternateText="Sad" ToolTip="Sad" OnClick="btnsad_Click" />
+        Angry <asp:ImageButton ID="btnverysad" runat="server" ImageUrl="~/Images/Emoticon1.gif" AlternateText="Angry" ToolTip="Angry" OnClick="btnverysad_Click" />
     </asp:Panel>
     <asp:Panel ID="Panel3" runat="server" GroupingText="2. What is it about?">
         <asp:Label ID="Label2" runat="server" Text="Click one:" />

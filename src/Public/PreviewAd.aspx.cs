@@ -430,7 +430,7 @@ namespace OPMS_V1.Public
             string strProvSaveFolder = Server.MapPath("../propImages");
 
             /*Variable that stores the folder abosulte path*/
-            string strTempFolder = strProvSaveFolder + "\\" + Session["TaskID"].ToString();
+            string strTempFolder = strProvSaveFolder + "/" + Session["TaskID"].ToString();
 
             /*Propert image path*/
             string propertyID = Session["propertyID"].ToString();

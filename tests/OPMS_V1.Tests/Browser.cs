@@ -12,7 +12,6 @@ public sealed class Browser : IDisposable
     public static readonly string BaseUrl = (Environment.GetEnvironmentVariable("OPMS_BASE_URL") ?? "http://127.0.0.1:8080").TrimEnd('/');
     readonly HttpClient http = new(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { Timeout = TimeSpan.FromMinutes(3) };
 
-    public bool Follow = true;
     public Uri Url { get; private set; }
     public string Html { get; private set; } = "";
     public HttpStatusCode Status { get; private set; }
@@ -37,7 +36,7 @@ public sealed class Browser : IDisposable
             Html = await resp.Content.ReadAsStringAsync();
             Url = uri;
             int code = (int)resp.StatusCode;
-            if (!Follow || code < 300 || code > 399 || hop > 10 || !resp.Headers.NonValidated.TryGetValues("Location", out var loc)) return;
+            if (code < 300 || code > 399 || hop > 10 || !resp.Headers.NonValidated.TryGetValues("Location", out var loc)) return;
             uri = new Uri(uri, loc.ToString());
             method = HttpMethod.Get;
             body = null;
@@ -99,7 +98,7 @@ public sealed class Browser : IDisposable
     }
 
     // The form's fields with the given values set: a radio button by its id, other controls by
-    // their id (null leaves a checkbox unticked or drops the field)
+    // their id; a checkbox posts its own value, null leaves it unticked
     Dictionary<string, string> Fill((string id, string value)[] values)
     {
         var f = Fields();
@@ -107,7 +106,9 @@ public sealed class Browser : IDisposable
         {
             var radio = Tags("input").FirstOrDefault(t => A(t, "type") == "radio" && A(t, "value") == id);
             if (radio != null) { f[A(radio, "name")] = id; continue; }
-            if (v == null) f.Remove(N(id)); else f[N(id)] = v;
+            string name = N(id);
+            var box = Tags("input").FirstOrDefault(t => A(t, "name") == name && A(t, "type") == "checkbox");
+            if (v == null) f.Remove(name); else f[name] = box != null ? A(box, "value") ?? v : v;
         }
         return f;
     }

@@ -90,7 +90,7 @@ public abstract class SiteTest
     {
         for (int page = 2; !b.Html.Contains(text); page++)
         {
-            if (!b.Html.Contains($"Page${page}")) return false;
+            if (!Regex.IsMatch(b.Html, Regex.Escape(grid) + @"(?:'|&#39;),\s*(?:'|&#39;)Page\$" + page + "(?:'|&#39;)")) return false;
             await b.PostBack(grid, $"Page${page}");
         }
         return true;

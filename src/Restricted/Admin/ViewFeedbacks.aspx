@@ -6,7 +6,7 @@
     <asp:Panel ID="Panel1" runat="server">
         <asp:GridView ID="grdFeedbacks" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFeedbacks_SelectedIndexChanged" EmptyDataText="No feedback yet.">
             <Columns>
-                <asp:ImageField DataImageUrlField="FeedbackSymbol" DataAlternateTextField="FeedbackSymbol" HeaderText="Feeling" />
+                <asp:ImageField DataImageUrlField="FeedbackSymbol" AlternateText="Feeling" HeaderText="Feeling" />
                 <asp:BoundField DataField="Type" HeaderText="Type" />
                 <asp:BoundField DataField="Text" HeaderText="Text" />
             </Columns>
