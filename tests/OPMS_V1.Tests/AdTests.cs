@@ -1,3 +1,4 @@
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace OPMS_V1.Tests;
@@ -15,7 +16,8 @@ public class AdTests : SiteTest
         await b.Click("ContentPlaceHolder1$btnRent");
         Assert.Contains("/Public/StartAd.aspx?Mode=ForRent", b.Trail);
         Assert.Matches(@"^/Public/Build\.aspx\?taskid=\w+&Mode=ForRent$", b.Page);
-        await b.Click("btnNext", AdForm(heading, price: "18000"));
+        byte[] photo = Encoding.ASCII.GetBytes("picture " + heading);
+        await b.Click("btnNext", AdForm(heading, price: "18000"), new[] { ("fuImage1", "front.jpg", photo) });
         Assert.True(b.Shows("lnkRegisterNow"), b.Text);
         await b.Click("lnkRegisterNow");
         await b.Click("btnConfirm", Registration(user, user + "@mail.example").Concat(Landlord).ToArray());
@@ -24,10 +26,14 @@ public class AdTests : SiteTest
         Assert.Equal("Rent", b.TextOf("lblStatus"));
         Assert.Equal("18000", b.TextOf("lblPrice"));
         Assert.Equal($"Rose Villa  Main Road 12 {Area}, {PostCode}, {State}", b.TextOf("lnkAddress"));
+        Assert.Matches(@"src=""[^""]*propImages/\w+/1\.jpg""", b.Html);
         await b.Click("btnSubmitAd");
         Assert.False(b.Shows("lblError"));
         await b.Get(Results(Area));
-        Assert.Contains(heading, b.Text);
+        string picture = $"/propImages/{PropertyId(b, heading)}/1.jpg";
+        Assert.Contains(picture, b.Html);
+        await b.Get(picture);
+        Assert.Equal(Encoding.ASCII.GetString(photo), b.Html);
     }
 
     [Fact] // job 10, its rule
