@@ -14,7 +14,8 @@ wait_port() { for _ in $(seq 1 120); do (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev
 
 # PostgreSQL, with the OPMS database loaded fresh
 [ -n "$(pg_lsclusters -h)" ] || pg_createcluster "$(ls /usr/lib/postgresql | sort -V | tail -1)" main >/dev/null
-read -r PGVER PGCLUSTER < <(pg_lsclusters -h | awk '{print $1, $2; exit}')
+read -r PGVER PGCLUSTER PGSTATUS < <(pg_lsclusters -h | awk '{print $1, $2, $4; exit}')
+[[ $PGSTATUS == online* ]] || touch "$RUN/pg.started"   # stop.sh --all stops the cluster only when this mark is here
 pg_ctlcluster "$PGVER" "$PGCLUSTER" start 2>/dev/null || true
 wait_port 5432
 runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 <<'SQL'

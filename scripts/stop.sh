@@ -6,8 +6,7 @@ for p in fastcgi mail sqlserver; do
   [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null
   rm -f "$RUN/$p.pid"
 done
-pkill -f 'fastcgi-mono-server4.exe --applications=/:' 2>/dev/null
 sleep 1
 read -r PGVER PGCLUSTER < <(pg_lsclusters -h 2>/dev/null | awk '{print $1, $2; exit}')
-[ "${1:-}" = "--all" ] && [ -n "${PGVER:-}" ] && pg_ctlcluster "$PGVER" "$PGCLUSTER" stop
+[ "${1:-}" = "--all" ] && [ -f "$RUN/pg.started" ] && [ -n "${PGVER:-}" ] && pg_ctlcluster "$PGVER" "$PGCLUSTER" stop && rm -f "$RUN/pg.started"
 exit 0
