@@ -15,7 +15,6 @@ namespace OPMS_V1.DOL
     {
 
         S_PDataContext dc = new S_PDataContext();
-        DataSet ds = new System.Data.DataSet();
 
         private string connString = System.Configuration.ConfigurationManager.ConnectionStrings["OPMSConnectionString"].ConnectionString;
 
