@@ -325,13 +325,13 @@ namespace OPMS_V1
 
             if (BuySearch.Suburb.ToString() != "")
             {
-                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + BuySearch.Suburb.ToString() + "&minPrice=" + BuySearch.minprice.ToString() + "&maxPrice=" + BuySearch.maxprice.ToString() + "&numBedRoom=" + BuySearch.bedrooms.ToString());
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + HttpUtility.UrlEncode(BuySearch.Suburb.ToString()) + "&minPrice=" + BuySearch.minprice.ToString() + "&maxPrice=" + BuySearch.maxprice.ToString() + "&numBedRoom=" + BuySearch.bedrooms.ToString());
             }
             else if (txtSuburb.Text.ToString() != "")
             {
                 // Price and bedroom text boxes are passed through as typed, including empty
                 // strings.
-                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + txtSuburb.Text.ToString() + "&minPrice=" + txtMinPrice.Text.ToString() + "&maxPrice=" + txtMaxPrice.Text.ToString() + "&numBedRoom=" + txtBedRoom.Text.ToString());
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + HttpUtility.UrlEncode(txtSuburb.Text.ToString()) + "&minPrice=" + txtMinPrice.Text.ToString() + "&maxPrice=" + txtMaxPrice.Text.ToString() + "&numBedRoom=" + txtBedRoom.Text.ToString());
             }
             else
             {

@@ -53,14 +53,14 @@ namespace OPMS_V1.AccessControls
                 if (sAccountName == null && sPassword == null)
                 {
                     bVaild = false;
-                    lblRecordNotExists.Text = "Sorry we could not find " + sEmailAddress + "  in our records.";
+                    lblRecordNotExists.Text = "Sorry we could not find " + HttpUtility.HtmlEncode(sEmailAddress) + "  in our records.";
                     pnlEmailNotExists.Visible = true;
                 }
                 if (sAccountName != null && sPassword != null)
                 {
                     bVaild = true;
 
-                    lblSentMessage.Text = lblSentMessage.Text + " " + sEmailAddress;
+                    lblSentMessage.Text = lblSentMessage.Text + " " + HttpUtility.HtmlEncode(sEmailAddress);
                     pnlRecordsExists.Visible = true;
                     pnlUserDetails.Visible = false;
                 }

@@ -79,9 +79,12 @@ namespace OPMS_V1.AccessControls
                 {
                     try
                     {
-                        objRegBOL.RegisterUser(username, email, password, status, role, socialID, dateJoined);
+                        if (chkTerms.Checked)
+                        {
+                            objRegBOL.RegisterUser(username, email, password, status, role, socialID, dateJoined);
+                            Session["user"] = username;
+                        }
                         registerStatus = true;
-                        Session["user"] = username;
                     }
                     catch (Exception)
                     {

@@ -84,7 +84,6 @@ namespace OPMS_V1.BOL
                 msg.SubjectEncoding = System.Text.Encoding.UTF8;
                 msg.BodyEncoding = System.Text.Encoding.UTF8;
 
-                msg.To.Add(new MailAddress(emailaddress));
                 msg.From = new MailAddress("member.centre@mail.example");
                 msg.Subject = "Member Centre Membership: Password Reminder";
                 msg.Body = "Dear Member, \n\nYou have requested the account details for this email address: " + emailaddress + ". \nBelow is a list of all the accounts linked to this email address:\n\nAccount Login: " + u + "\nPassword: " + p + "\n\nIf you would like to change the details for any of these accounts, simply visit the BRAMETO Member Centre and log in\nusing the login details above for the account you would like to change. \nIf you would like to cancel an account, please email us at support@mail.example.\n\nKind regards, \nBRAMETO Membership Services";
@@ -100,6 +99,7 @@ namespace OPMS_V1.BOL
             catch (Exception ex)
             {
                 result = ex.Message;
+                throw;
             }
         }
 

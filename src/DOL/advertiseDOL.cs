@@ -176,6 +176,7 @@ namespace OPMS_V1.DOL
                 }
                 catch (SqlException)
                 {
+                    return null;
                 }
                 finally
                 {

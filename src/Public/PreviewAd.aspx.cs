@@ -422,8 +422,8 @@ namespace OPMS_V1.Public
         /*The temporary image folder is changed after the advertisement is approved/completed*/
         protected bool createImageFolder()
         {
-            // Always returns true; failures surface only as exceptions from Directory.Move or
-            // Insert_ImagePath.
+            // Always returns true; failures surface only as exceptions from moving the pictures
+            // or from Insert_ImagePath.
             string taskID = Session["TaskID"].ToString();
 
             /*Get the absolute of the propImages folder on Server*/
@@ -444,11 +444,16 @@ namespace OPMS_V1.Public
             /*If the property has the folder with the designated task/advertise ID, then create a folder, move the images from the temporary folder*/
             if (Directory.Exists(strTempFolder))
             {
-                // This moves the temporary folder named by TaskID to a folder named by propertyID.
-                // When the TaskID folder is gone, nothing is moved. Directory.Move throws an
-                // IOException if the destination folder already exists, and the exception goes to
-                // the caller's catch.
-                Directory.Move(strTempFolder, strProvSaveFolder + "//" + Session["propertyID"]);
+                // This moves the pictures from the temporary folder named by TaskID into the folder
+                // named by propertyID, where an edited ad's new pictures replace those of the same
+                // number. When the TaskID folder is gone, nothing is moved.
+                string strPropFolder = strProvSaveFolder + "//" + Session["propertyID"];
+                Directory.CreateDirectory(strPropFolder);
+                foreach (string image in Directory.GetFiles(strTempFolder))
+                {
+                    File.Copy(image, Path.Combine(strPropFolder, Path.GetFileName(image)), true);
+                }
+                Directory.Delete(strTempFolder, true);
             }
 
             // The preview now points at the moved folder; Page_Load had set it to the TaskID
@@ -610,8 +615,8 @@ namespace OPMS_V1.Public
                             StreetWidth = Session["StreetWidth"].ToString();
                         }
 
-                        // The land writes have their own catch, so a failure here is absorbed.
-                        // lblCompleted stays hidden and propertyID is not cleared.
+                        // The land writes have their own catch: a failure here shows the error
+                        // label, lblCompleted stays hidden and propertyID is not cleared.
                         try
                         {
                             createImageFolder();
@@ -629,6 +634,7 @@ namespace OPMS_V1.Public
                         catch (Exception Ex)
                         {
                             isFinished = false;
+                            lblError.Visible = true;
                         }
                         if (isFinished)
                         {
@@ -658,7 +664,14 @@ namespace OPMS_V1.Public
 
                 LandLordID = Session["LogLandLordID"].ToString();
                 // The first column of the first row returned by Get_InventoryID is taken as the
-                // inventory ID. At least one row must exist for this property, or Rows[0] throws.
+                // inventory ID. With no row, an earlier insert of this ad failed: the error label
+                // shows and propertyID is cleared, so the next click inserts the ad anew.
+                if (ds.Tables[0].Rows.Count == 0)
+                {
+                    Session["propertyID"] = "";
+                    lblError.Visible = true;
+                    return;
+                }
                 InventoryID = ds.Tables[0].Rows[0][0].ToString();
 
 
@@ -763,6 +776,7 @@ namespace OPMS_V1.Public
                         catch (Exception Ex)
                         {
                             isFinished = false;
+                            lblError.Visible = true;
                         }
                         if (isFinished)
                         {
@@ -774,6 +788,7 @@ namespace OPMS_V1.Public
                 catch (Exception Ex)
                 {
                     String MessageGood = Ex.Message;
+                    lblError.Visible = true;
                 }
 
             }
@@ -1001,6 +1016,7 @@ namespace OPMS_V1.Public
                         catch (Exception Ex)
                         {
                             isFinished = false;
+                            lblError.Visible = true;
                         }
                         if (isFinished)
                         {
@@ -1026,6 +1042,12 @@ namespace OPMS_V1.Public
                 ds = advertise.Get_InventoryID( PropertyID);
 
                 LandLordID = Session["LogLandLordID"].ToString();
+                if (ds.Tables[0].Rows.Count == 0)
+                {
+                    Session["propertyID"] = "";
+                    lblError.Visible = true;
+                    return;
+                }
                 InventoryID = ds.Tables[0].Rows[0][0].ToString();
                 /*Set the inventoryID session*/
                 Session["InventoryID"] = InventoryID;
@@ -1127,6 +1149,7 @@ namespace OPMS_V1.Public
                         catch (Exception Ex)
                         {
                             isFinished = false;
+                            lblError.Visible = true;
                         }
                         if (isFinished)
                         {
@@ -1138,6 +1161,7 @@ namespace OPMS_V1.Public
                 catch (Exception Ex)
                 {
                     String MessageGood = Ex.Message;
+                    lblError.Visible = true;
                 }
 
             }

@@ -25,7 +25,7 @@ namespace OPMS_V1.Public
             lblNoSearch.Visible = true;
 
 
-            if ((area != "") && (property == null))
+            if (!string.IsNullOrEmpty(area) && (property == null))
             {
                 DataTable dt = new DataTable();
                 dt.Columns.Add(new DataColumn("propertyID", typeof(string)));
@@ -38,11 +38,11 @@ namespace OPMS_V1.Public
                 dt.Columns.Add(new DataColumn("description", typeof(string)));
                 pnlPropDetail.Visible = false;
                 //Default values for search queries
-                if (minPrice == "")
+                if (string.IsNullOrEmpty(minPrice))
                     minPrice = "1";
-                if (maxPrice == "")
+                if (string.IsNullOrEmpty(maxPrice))
                     maxPrice = "99999999999";
-                if (numBedRoom == "")
+                if (string.IsNullOrEmpty(numBedRoom))
                     numBedRoom = "0";
 
 
@@ -59,7 +59,7 @@ namespace OPMS_V1.Public
                 
 
             }
-            else if (property != "")
+            else if (!string.IsNullOrEmpty(property))
             {
                 lblNoSearch.Visible = false;
                 // retrieve  and show property detail

@@ -16,7 +16,7 @@ namespace OPMS_V1.UserControls
             lnkLogout.Visible = false;
             lblWelcome.Visible = false;
 
-            if (Session["user"] != "")
+            if (Convert.ToString(Session["user"]) != "")
             {
                 lblWelcome.Visible = true;
                 lnkLogout.Visible = true;
@@ -32,6 +32,7 @@ namespace OPMS_V1.UserControls
             Session.Remove("user");
             Session.Abandon();
             lnkLogout.Visible = false;
+            lblWelcome.Visible = false;
             lnkLogin.Visible = true;
             lnkRegister.Visible = true;
         }

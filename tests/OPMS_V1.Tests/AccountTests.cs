@@ -29,6 +29,9 @@ public class AccountTests : SiteTest
         await b.Click("btnRegister", Registration(other, other + "@mail.example").Append(("chkTerms", null)).ToArray());
         Assert.Equal("/AccessControls/Login.aspx", b.Page);
         Assert.Equal("Please accept the terms and conditions.", b.TextOf("lblRegisterError"));
+        Assert.False(b.Shows("lnkLogout"));
+        await b.Click("btnRegister", Registration(other, other + "@mail.example"));
+        Assert.Equal("/Property.aspx?Mode=buy", b.Page);
     }
 
     [Fact] // job 8
@@ -109,5 +112,12 @@ public class AccountTests : SiteTest
         await b.Click("btnLogin", ("txtAccountName", user), ("txtPassword", Pw));
         Assert.Equal("/Property.aspx?Mode=buy", b.Page);
         Assert.Contains("Welcome " + user, b.Text);
+        // a reminder the mail server refuses is not reported as sent
+        string jurgen = U("j\u00fcrgen");
+        await b.Get("/AccessControls/Login.aspx");
+        await b.Click("btnRegister", Registration(jurgen, jurgen + "@mail.example"));
+        await b.Get("/AccessControls/ForgottenPassword.aspx");
+        await b.Click("btnForgotPassword", ("txtEmail", jurgen + "@mail.example"));
+        Assert.False(b.Shows("pnlRecordsExists"));
     }
 }

@@ -70,9 +70,10 @@ public class AdTests : SiteTest
     {
         var (b, user) = await NewUser();
         string done = U("Done "), draft = U("Draft "), edited = U("Edited ");
+        byte[] photo = Encoding.ASCII.GetBytes("picture " + done), newPhoto = Encoding.ASCII.GetBytes("picture " + edited);
         using (b)
         {
-            await ToPreview(b, user, done);
+            await ToPreview(b, user, done, pictures: new[] { ("fuImage1", "front.jpg", photo) });
             await b.Click("btnSubmitAd");
             await ToPreview(b, user, draft);
             await b.Click("btnSave");
@@ -90,14 +91,18 @@ public class AdTests : SiteTest
         Assert.StartsWith("/Public/Build.aspx?taskid=", m.Page);
         Assert.Equal(done, m.Fields()[m.N("txtHeading")]);
         Assert.Equal("250000", m.Fields()[m.N("txtFixedPrice")]);
-        await m.Click("btnNext", ("txtHeading", edited));
+        await m.Click("btnNext", new[] { ("txtHeading", edited) }, new[] { ("fuImage1", "new.jpg", newPhoto) });
         await m.Click("btnLogin", ("txtAccountName", user), ("txtPassword", Pw));
         await m.Click("btnConfirmLogin", Landlord.Append(("chkTerms", "on")).ToArray());
         Assert.Equal("/ManageAds/PreviewAd.aspx", m.Page);
         await m.Click("btnSubmitAd");
+        Assert.False(m.Shows("lblError"));
         await m.Get("/ManageAds/PropertyList.aspx");
         Assert.Contains(edited, Grid(m, "grdPropertyList"));
         Assert.DoesNotContain(done, m.Html);
+        await m.Get(Results(Area));
+        await m.Get($"/propImages/{PropertyId(m, edited)}/1.jpg");
+        Assert.Equal(Encoding.ASCII.GetString(newPhoto), m.Html);
     }
 
     [Fact] // job 11, personal details and New Ad

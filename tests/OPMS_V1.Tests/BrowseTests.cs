@@ -95,6 +95,14 @@ public class BrowseTests : SiteTest
         await b.Get(Results(nowhere));
         Assert.Equal("No result found for your search.", b.TextOf("lblNoSearch"));
         Assert.DoesNotContain(heading, b.Text);
+        await b.Get("/Public/searchProperty.aspx?Mode=buy&area=" + Area);
+        Assert.Contains(heading, b.Text);
+        foreach (var noArea in new[] { "", "&area=" })
+        {
+            await b.Get("/Public/searchProperty.aspx?Mode=buy" + noArea);
+            Assert.Equal("No result found for your search.", b.TextOf("lblNoSearch"));
+            Assert.False(b.Shows("pnlPropDetail"));
+        }
     }
 
     [Fact] // job 5, its rule

@@ -55,11 +55,12 @@ public abstract class SiteTest
     };
 
     // SelfService → StartAd → Build → ConfirmAd, signing in there with an existing account → PreviewAd
-    protected static async Task ToPreview(Browser b, string user, string heading, string type = "House", string price = "250000", string beds = "3", string kind = "btnSell")
+    protected static async Task ToPreview(Browser b, string user, string heading, string type = "House", string price = "250000", string beds = "3", string kind = "btnSell",
+        (string id, string file, byte[] data)[] pictures = null)
     {
         await b.Get("/Public/SelfService.aspx?Mode=Ad");
         await b.Click(kind);
-        await b.Click("btnNext", AdForm(heading, type, price, beds));
+        await b.Click("btnNext", AdForm(heading, type, price, beds), pictures);
         await b.Click("btnLogin", ("txtAccountName", user), ("txtPassword", Pw));
         await b.Click("btnConfirmLogin", Landlord.Append(("chkTerms", "on")).ToArray());
         Assert.Equal("/ManageAds/PreviewAd.aspx", b.Page);

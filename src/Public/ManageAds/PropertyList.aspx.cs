@@ -287,9 +287,9 @@ namespace OPMS_V1.Public.ManageAds
         {
             bool isSelected = false;
             DataSet ds = new DataSet();
-            grdPropertyList.EditIndex = e.NewEditIndex;
-            string propertyType = grdIncomplete.Rows[grdPropertyList.EditIndex].Cells[3].Text;
-            string propertyAdID = grdIncomplete.Rows[grdPropertyList.EditIndex].Cells[4].Text;
+            grdIncomplete.EditIndex = e.NewEditIndex;
+            string propertyType = grdIncomplete.Rows[grdIncomplete.EditIndex].Cells[3].Text;
+            string propertyAdID = grdIncomplete.Rows[grdIncomplete.EditIndex].Cells[4].Text;
 
             try
             {
