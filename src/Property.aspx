@@ -1,4 +1,4 @@
-<%@ Page Title="Property" Language="C#" MasterPageFile="~/BRAMETOHome.Master" AutoEventWireup="true" CodeBehind="Home.2.aspx.cs" Inherits="OPMS_V1.Home1" %>
+<%@ Page Title="Property" Language="C#" MasterPageFile="~/BRAMETOHome.Master" AutoEventWireup="true" CodeBehind="Property.aspx.cs" Inherits="OPMS_V1.Home1" %>
 <%@ Register Src="~/UserControls/Search.ascx" TagName="Search" TagPrefix="uc1" %>
 <%@ Register Src="~/UserControls/Login.ascx" TagName="Login" TagPrefix="uc1" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Search.aspx.cs" Inherits="OPMS_V1.UserControls.Search" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Search.ascx.cs" Inherits="OPMS_V1.UserControls.Search" %>
 <%@ Register Src="~/UserControls/MoreSearch.ascx" TagName="MoreSearch" TagPrefix="uc1" %>
 <asp:Panel ID="pnlBuy" runat="server">
     <asp:Label ID="lblSuburb" runat="server" Text="Suburb" AssociatedControlID="txtSuburb" />
