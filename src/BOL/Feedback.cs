@@ -13,8 +13,8 @@ namespace OPMS_V1.BOL
 
         public DataSet GetFeedback()
         {
-            DataSet saveduser = objfeedback.GetFeedback();
-            return saveduser;
+            DataSet feedback = objfeedback.GetFeedback();
+            return feedback;
         }
     }
 }

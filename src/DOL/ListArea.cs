@@ -25,15 +25,15 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
             for (int i = 0; i < districts.Length; i++)
             {
                 DataSet myDataSet = null;
-                SqlDataAdapter myCommand = null;
+                SqlDataAdapter myAdapter = null;
                 SqlCommand getAreas;
                 getAreas = new System.Data.SqlClient.SqlCommand("ListDistrictAreas", conn);
                 getAreas.CommandType = System.Data.CommandType.StoredProcedure;
                 getAreas.Parameters.Add("@districtname", SqlDbType.VarChar).Value = districts[i].Trim();
 
-                myCommand = new SqlDataAdapter(getAreas);
+                myAdapter = new SqlDataAdapter(getAreas);
                 myDataSet = new DataSet();
-                myCommand.Fill(myDataSet);
+                myAdapter.Fill(myDataSet);
                 result.Merge(myDataSet, true);
             }
 

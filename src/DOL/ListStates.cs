@@ -85,32 +85,32 @@ namespace OPMS_V1.DOL
         public DataSet getDistrictList(String selectedState)
         {
 
-            DataSet txtDatSet = new DataSet();
+            DataSet districtDataSet = new DataSet();
 
-            using (SqlConnection txtConn = new SqlConnection(connString))
+            using (SqlConnection districtConn = new SqlConnection(connString))
             {
 
-                DataSet txtDset = null;
-                SqlDataAdapter txtDadapt = null;
-                SqlCommand txtCmd = null;
+                DataSet districtDset = null;
+                SqlDataAdapter districtAdapter = null;
+                SqlCommand districtCmd = null;
 
-                txtCmd = new SqlCommand("ListAllDistricts", txtConn);
-                txtCmd.CommandType = CommandType.StoredProcedure;
+                districtCmd = new SqlCommand("ListAllDistricts", districtConn);
+                districtCmd.CommandType = CommandType.StoredProcedure;
                 // No size is given for this parameter, unlike the 50 used in
                 // retrieveDistrictStates.
-                txtCmd.Parameters.Add("@statename", SqlDbType.VarChar).Value = selectedState;
+                districtCmd.Parameters.Add("@statename", SqlDbType.VarChar).Value = selectedState;
 
-                txtDadapt = new SqlDataAdapter(txtCmd);
+                districtAdapter = new SqlDataAdapter(districtCmd);
 
-                txtDset = new DataSet();
+                districtDset = new DataSet();
 
-                txtDadapt.Fill(txtDset);
+                districtAdapter.Fill(districtDset);
                 // Merging into a separate DataSet keeps the result usable after the adapter's
                 // DataSet goes out of scope. The true argument keeps any existing changes on
                 // conflict.
-                txtDatSet.Merge(txtDset, true);
+                districtDataSet.Merge(districtDset, true);
             }
-            return txtDatSet;
+            return districtDataSet;
         }
     }
 }

@@ -112,30 +112,30 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
             ///Output: email addresses from database
         public List<string> getEmailAddress()
         {
-            using (SqlCommand getUsername = new SqlCommand("ListAllLoginEmailAddress", conn))
+            using (SqlCommand getEmail = new SqlCommand("ListAllLoginEmailAddress", conn))
             {
-                List<string> names = new List<string>();
+                List<string> emailAddresses = new List<string>();
                 try
                 {
 
                     conn.Open();
-                    getUsername.CommandType = System.Data.CommandType.StoredProcedure;
-                    reader = getUsername.ExecuteReader();
+                    getEmail.CommandType = System.Data.CommandType.StoredProcedure;
+                    reader = getEmail.ExecuteReader();
 
                     if (reader.HasRows)
                     {
                         reader.Read(); //skips the first row
                         while (reader.Read())
                         {
-                            string usrName = reader.GetString(0);
-                            if (names.Count > 0)
+                            string emailAddress = reader.GetString(0);
+                            if (emailAddresses.Count > 0)
                             {
-                                if (usrName != "Not Available")
+                                if (emailAddress != "Not Available")
                                 {
-                                    names.Add(usrName);
+                                    emailAddresses.Add(emailAddress);
                                 }
                             }
-                            else { names.Add(usrName); }
+                            else { emailAddresses.Add(emailAddress); }
 
                         }
                     }
@@ -150,7 +150,7 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
                         conn.Close();
                     }
                 }
-                return names;
+                return emailAddresses;
             }
         }
 
@@ -245,30 +245,30 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
             ///Output: list of values found
         public List<string> ForgotPassword(string emailaddress)
         {
-            using (SqlCommand getUsername = new SqlCommand("forgot_Password", conn))
+            using (SqlCommand getPassword = new SqlCommand("forgot_Password", conn))
             {
-                List<string> names = new List<string>();
+                List<string> passwords = new List<string>();
                 try
                 {
 
                     conn.Open();
-                    getUsername.CommandType = System.Data.CommandType.StoredProcedure;
-                    getUsername.Parameters.Add("@email", SqlDbType.VarChar, 100).Value = emailaddress;
-                    reader = getUsername.ExecuteReader();
+                    getPassword.CommandType = System.Data.CommandType.StoredProcedure;
+                    getPassword.Parameters.Add("@email", SqlDbType.VarChar, 100).Value = emailaddress;
+                    reader = getPassword.ExecuteReader();
                     if (reader.HasRows)
                     {
 
                         while (reader.Read())
                         {
-                            string usrName = reader.GetString(0);
-                            if (names.Count > 0)
+                            string password = reader.GetString(0);
+                            if (passwords.Count > 0)
                             {
-                                if (usrName != "Not Available")
+                                if (password != "Not Available")
                                 {
-                                    names.Add(usrName);
+                                    passwords.Add(password);
                                 }
                             }
-                            else { names.Add(usrName); }
+                            else { passwords.Add(password); }
 
                         }
                     }
@@ -283,7 +283,7 @@ namespace OPMS_V1.DOL //Package (OPMS_V1.DataClassLayer)
                         conn.Close();
                     }
                 }
-                return names;
+                return passwords;
             }
         }
 

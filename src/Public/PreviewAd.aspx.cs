@@ -28,7 +28,7 @@ namespace OPMS_V1.Public
         /// Every field holds a string read from session. Optional values are set to null when
         /// empty, so the data context calls receive null rather than an empty string.
         /// </summary>
-        private string _landLID, _Fname, _Lname, _Sex, _Age, _Phone, _StreetNum, _StreetName, _Post, _Area, _State, _Email, _login, _rec;
+        private string _landLID, _Fname, _Lname, _Sex, _DOB, _Phone, _StreetNum, _StreetName, _Post, _Area, _State, _Email, _login, _rec;
         private string _beds, _bath, _flrNo, _hSize, _yrBuilt, _homeNo, _frontage, _depth, _StrFacing, _strWidth, _sides;
         private string _pID, _pName, _pNo, _AdStreetNo, _AdStreetName, _AreaID;
         private string _fixedPrice, _priceFrm, _priceTO, _bond, _pType, _dwell, _heading, _desc, _status;
@@ -57,8 +57,8 @@ namespace OPMS_V1.Public
         }
         public string DOB
         {
-            get { return _Age; }
-            set { _Age = value; }
+            get { return _DOB; }
+            set { _DOB = value; }
         }
         public string Phone
         {

@@ -46,10 +46,10 @@ namespace OPMS_V1.Public
                     numBedRoom = "0";
 
 
-                string[] sel_state = area.Split(',');
-                for (int stateNum = 0; stateNum < sel_state.Length; stateNum++)
+                string[] sel_area = area.Split(',');
+                for (int areaNum = 0; areaNum < sel_area.Length; areaNum++)
                 {
-                    getAllProperties(sel_state[stateNum].Trim(), minPrice.Trim(), maxPrice.Trim(), numBedRoom.Trim(), dt);
+                    getAllProperties(sel_area[areaNum].Trim(), minPrice.Trim(), maxPrice.Trim(), numBedRoom.Trim(), dt);
                 }
                 DataView dataView = new DataView(dt);
                 listProp.DataSource = dataView;
