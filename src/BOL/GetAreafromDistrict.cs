@@ -10,7 +10,7 @@ namespace OPMS_V1.BOL //Package (OPMS_V1.BusinessObjectLayer)
     /// </summary>
     public class GetAreafromDistrict
     {
-        #region One Variable Declaration
+        #region Variable Declaration
 
         // create a new DOL object
         OPMS_V1.DOL.ListArea tempArea = new OPMS_V1.DOL.ListArea();

@@ -15,7 +15,7 @@ namespace OPMS_V1.Public
     public partial class PreviewAd : System.Web.UI.Page
     {
         /*Var declaration-Global*/
-        #region"A.0 Global Variables "
+        #region Global Variables
 
         Advertisement advertise = new Advertisement();
         private DataSet ds = new DataSet();
@@ -364,7 +364,7 @@ namespace OPMS_V1.Public
                     // the branch the click handlers take.
                     pnlHouse.Visible = true;
 
-                    /*2A Home*/
+                    /*Home*/
                     lblBedroom.Text = HttpUtility.HtmlEncode(Session["BedroomNo"].ToString());
                     lblBathroom.Text = HttpUtility.HtmlEncode(Session["BathroomNo"].ToString());
                     lblFloors.Text = HttpUtility.HtmlEncode(Session["FloorNo"].ToString());
@@ -387,7 +387,7 @@ namespace OPMS_V1.Public
                     pnlLand.Visible = true;
                     pnlLand.Style.Add("top", "133px;");
 
-                    /*2. Land*/
+                    /*Land*/
                     lblHomeNo.Text = HttpUtility.HtmlEncode(Session["NumberHomes"].ToString());
                     // Standard takes precedence; NonStandard is shown only when Standard is empty.
                     if (Session["Standard"].ToString() != "" && Session["Standard"].ToString() != null)
@@ -404,13 +404,13 @@ namespace OPMS_V1.Public
                     lblStreetWidth.Text = HttpUtility.HtmlEncode(Session["StreetWidth"].ToString());
                 }
 
-                /*3. Owner/Landlord Information*/
+                /*Owner/Landlord Information*/
                 lblName.Text = HttpUtility.HtmlEncode(Session["FirstName"].ToString() + " " + Session["LastName"].ToString());
                 lblMethod.Text = HttpUtility.HtmlEncode(Session["ContactMethod"].ToString());
                 lblEmail.Text = HttpUtility.HtmlEncode(Session["Email"].ToString());
                 lblPhone.Text = HttpUtility.HtmlEncode(Session["Phone"].ToString());
 
-                /*4. Agent Information*/
+                /*Agent Information*/
                 lblAgents.Text = "Causual";
             }
             catch (Exception Ex)
