@@ -124,16 +124,7 @@ namespace OPMS_V1
                 BuySearch.Visible = false;
                 lstAreaList.Visible = true;
                 lblSelectAreas.Visible = true;
-                string[] districtList;
-                try
-                {
-                    districtList = district.Split(',');
-                }
-                catch (Exception ex)
-                {
-
-                }
-                // The whole district value is passed on, not the split array. Repeated query keys
+                // The whole district value is passed on. Repeated query keys
                 // come back from Request comma-joined, so "&district=A&district=B" arrives here as
                 // "A,B".
                 ds = objArea.retrieveDistrictArea(district);
@@ -141,7 +132,6 @@ namespace OPMS_V1
                 // Only the first table is read, and each row must have an "area" column.
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    string district1 = dr["area"].ToString();
                     areas.Add(dr["area"].ToString());
                 }
                 MakeAreaCheckBox(areas);
@@ -154,7 +144,6 @@ namespace OPMS_V1
         /// </summary>
         public void MakeCheckBox(List<string> districtname)
         {
-            int count = districtname.Count;
             foreach (string str in districtname)
             {
                 // Entries equal to "Not Available" are skipped, so they never become checkboxes.
@@ -175,7 +164,6 @@ namespace OPMS_V1
         /// </summary>
         public void MakeAreaCheckBox(List<string> areaname)
         {
-            int count = areaname.Count;
             foreach (string str in areaname)
             {
                 // As with districts, "Not Available" entries are left out of the area list.
@@ -323,15 +311,15 @@ namespace OPMS_V1
         {
             string parameter = "";
 
-            if (BuySearch.Suburb.ToString() != "")
+            if (BuySearch.Suburb != "")
             {
-                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + HttpUtility.UrlEncode(BuySearch.Suburb.ToString()) + "&minPrice=" + BuySearch.minprice.ToString() + "&maxPrice=" + BuySearch.maxprice.ToString() + "&numBedRoom=" + BuySearch.bedrooms.ToString());
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + HttpUtility.UrlEncode(BuySearch.Suburb) + "&minPrice=" + BuySearch.minprice + "&maxPrice=" + BuySearch.maxprice + "&numBedRoom=" + BuySearch.bedrooms);
             }
-            else if (txtSuburb.Text.ToString() != "")
+            else if (txtSuburb.Text != "")
             {
                 // Price and bedroom text boxes are passed through as typed, including empty
                 // strings.
-                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + HttpUtility.UrlEncode(txtSuburb.Text.ToString()) + "&minPrice=" + txtMinPrice.Text.ToString() + "&maxPrice=" + txtMaxPrice.Text.ToString() + "&numBedRoom=" + txtBedRoom.Text.ToString());
+                Response.Redirect("Public/searchProperty.aspx?&Mode=" + Request["Mode"] + "&area=" + HttpUtility.UrlEncode(txtSuburb.Text) + "&minPrice=" + txtMinPrice.Text + "&maxPrice=" + txtMaxPrice.Text + "&numBedRoom=" + txtBedRoom.Text);
             }
             else
             {

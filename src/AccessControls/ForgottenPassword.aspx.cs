@@ -24,8 +24,8 @@ namespace OPMS_V1.AccessControls
             bool bVaild = false;
 
             string sEmailAddress = txtEmail.Text;
-            string sAccountName = null; ;
-            string sPassword = null; ;
+            string sAccountName = null;
+            string sPassword = null;
 
             if (sEmailAddress == "")
             {
@@ -41,13 +41,11 @@ namespace OPMS_V1.AccessControls
 
                 foreach (string s in sUserName)
                 {
-                    object o = (object)s;
-                    sAccountName = o.ToString();
+                    sAccountName = s;
                 }
                 foreach (string s in sPass)
                 {
-                    object o = (object)s;
-                    sPassword = o.ToString();
+                    sPassword = s;
                 }
 
                 if (sAccountName == null && sPassword == null)
@@ -98,8 +96,6 @@ namespace OPMS_V1.AccessControls
 
             string sLoginUserName = txtAccountName.Text;
             string sLoginPassword = crypt.Encrypt(txtPassword.Text);
-
-            string saveddate = Convert.ToString(DateTime.Now);
 
             if (sLoginUserName == "" || txtPassword.Text == "")
             {

@@ -58,8 +58,7 @@ namespace OPMS_V1.AccessControls
 
                 foreach (string userResult in usernameResults)
                 {
-                    string result = userResult;
-                    if (result.Equals(username))
+                    if (userResult.Equals(username))
                     {
                         exists = true;
                     }
@@ -67,8 +66,7 @@ namespace OPMS_V1.AccessControls
                 }
                 foreach (string emailResult in emailResults)
                 {
-                    string result = emailResult;
-                    if (result.Equals(email))
+                    if (emailResult.Equals(email))
                     {
                         emailExists = true;
                     }
@@ -127,8 +125,6 @@ namespace OPMS_V1.AccessControls
             bool loginStatus = false;
             string username = txtAccountName.Text;
             string password = crypt.Encrypt(txtPassword.Text);
-
-            string dateLogged = Convert.ToString(DateTime.Now);
 
             if (username == "" || txtPassword.Text == "")
             {

@@ -257,7 +257,6 @@ namespace OPMS_V1.BOL
         /// <param name="propType"> Takes the Propety's type </param>
         public void propertyEdit(string propID, string propType)
         {
-            Boolean complete = false;
             string checkValue;
             DataSet tempDataSet = new DataSet();
             // Any type other than "Land" is treated as a home, so the home and land column layouts
@@ -336,12 +335,9 @@ namespace OPMS_V1.BOL
                         System.Web.HttpContext.Current.Session["Email"] = ds.Tables[0].Rows[0][24].ToString();
                         //Sets the Phone into Session
                         System.Web.HttpContext.Current.Session["Phone"] = ds.Tables[0].Rows[0][25].ToString();
-                        // Set but not returned, so callers cannot see whether the load succeeded.
-                        complete = true; //recieved information successfully
                     }
                     catch (Exception)
                     {
-                        complete = false;
                     }
                 }//end if cehck for null
             }//end if not land

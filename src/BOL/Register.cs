@@ -72,7 +72,6 @@ namespace OPMS_V1.BOL
             String u = username;
             String p = crypt.Decrypt(password);
             SmtpClient smtp;
-            String result;
 
 
             try
@@ -96,9 +95,8 @@ namespace OPMS_V1.BOL
                 smtp.Send(msg);
                 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                result = ex.Message;
                 throw;
             }
         }

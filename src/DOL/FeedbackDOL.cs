@@ -41,8 +41,6 @@ namespace OPMS_V1.DOL
 
             string feedImg;
             string feedType, feedText;
-            // feedID counts the rows read, but it is never written into the table.
-            int feedID = 0;
             foreach (var item in feedback)
             {
                 feedImg = null;
@@ -51,7 +49,6 @@ namespace OPMS_V1.DOL
 
                 //sets everything to null--------------
 
-                feedID++;
                 // Any symbol other than the five listed names, including a different letter case,
                 // maps to "Not Selected" instead of an image path.
                 feedImg = item.FeedbackSymbol.ToString();

@@ -227,9 +227,8 @@ namespace OPMS_V1.DOL
                         }
                     }
                 }
-                catch (SqlException erorMsg)
+                catch (SqlException)
                 {
-                    string error = erorMsg.Message;
                 }
                 finally
                 {

@@ -58,7 +58,6 @@ namespace OPMS_V1.Public
 
             string userName = this.txtAccountName.Text;
             string password = crypt.Encrypt(this.txtPassword.Text);
-            string loginDateTime = Convert.ToString(DateTime.Now);
 
             if ((userName.Trim() == "") || (this.txtPassword.Text.Trim() == ""))
             {
@@ -143,7 +142,6 @@ namespace OPMS_V1.Public
                     }
                     catch (Exception)
                     {
-                        string E = null;
                     }
                     //move to the next panel selection
                     lblOR.Visible = false;
@@ -258,9 +256,8 @@ namespace OPMS_V1.Public
                             detailsStored = true;
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string error = ex.Message;
                     }
 
                     if (detailsStored)
@@ -337,19 +334,16 @@ namespace OPMS_V1.Public
                 usernames = objRegBOL.getUsernames();
                 List<string> emails = new List<string>();
                 emails = objRegBOL.getEmailAddress();
-                string listVal;
                 foreach (string record in usernames)
                 {                    
-                    listVal = record;
-                    if (listVal.Equals(AccountName))
+                    if (record.Equals(AccountName))
                     {
                         usernameExists = true;
                     }
                 }
                 foreach (string record in emails)
                 {                    
-                    listVal = record; 
-                    if(listVal.Equals(Email))
+                    if(record.Equals(Email))
                     {
                         emailExists = true;
                     }

@@ -26,7 +26,6 @@ namespace OPMS_V1.Public
 
             string userName = this.txtAccountName.Text;
             string password = crypt.Encrypt(this.txtPassword.Text);
-            string loginDateTime = Convert.ToString(DateTime.Now);
 
             if ((userName == "") || (this.txtPassword.Text == ""))
             {

@@ -424,8 +424,6 @@ namespace OPMS_V1.Public
         {
             // Always returns true; failures surface only as exceptions from moving the pictures
             // or from Insert_ImagePath.
-            string taskID = Session["TaskID"].ToString();
-
             /*Get the absolute of the propImages folder on Server*/
             string strProvSaveFolder = Server.MapPath("../propImages");
 
@@ -650,7 +648,6 @@ namespace OPMS_V1.Public
                 }
                 catch (Exception Ex)
                 {
-                    String MessageGood = Ex.Message;
                     lblError.Visible = true;
                 }
 
@@ -787,7 +784,6 @@ namespace OPMS_V1.Public
                 }
                 catch (Exception Ex)
                 {
-                    String MessageGood = Ex.Message;
                     lblError.Visible = true;
                 }
 
@@ -1029,7 +1025,6 @@ namespace OPMS_V1.Public
                 }
                 catch (Exception Ex)
                 {
-                    String MessageGood = Ex.Message;
                     lblError.Visible = true;
                 }
 
@@ -1160,7 +1155,6 @@ namespace OPMS_V1.Public
                 }
                 catch (Exception Ex)
                 {
-                    String MessageGood = Ex.Message;
                     lblError.Visible = true;
                 }
 

@@ -86,7 +86,7 @@ namespace OPMS_V1.Public.ManageAds
                             {
                                 Session["recordExists"] = "true";
 
-                                lblRegAccount.Text = ds.Tables[0].Rows[0][0].ToString(); ;
+                                lblRegAccount.Text = ds.Tables[0].Rows[0][0].ToString();
                                 txtFirstName.Text = ds.Tables[0].Rows[0][1].ToString();
                                 txtLastName.Text = ds.Tables[0].Rows[0][2].ToString();
                                 string gender = ds.Tables[0].Rows[0][3].ToString();
@@ -143,7 +143,6 @@ namespace OPMS_V1.Public.ManageAds
         {
 
             String userVariable = Session["user"].ToString();
-            bool update = false;
 
             string updateRegAccount = lblRegAccount.Text;
             string updateFirstName = txtFirstName.Text;
@@ -173,7 +172,6 @@ namespace OPMS_V1.Public.ManageAds
             {
                 lblRequired.Visible = true;
                 pnlRegistration.Visible = true;
-                update = false;
             }
             else
             {
@@ -211,7 +209,6 @@ namespace OPMS_V1.Public.ManageAds
                                 lblRequired.Visible = true;
                                 lblRequired.Text = "Your records has not been updated.";
                                 pnlRegistration.Visible = true;
-                                update = false;
                             }
                         }
                         else 
@@ -229,7 +226,6 @@ namespace OPMS_V1.Public.ManageAds
                                 lblRequired.Visible = true;
                                 lblRequired.Text = "Your records has not been updated.";
                                 pnlRegistration.Visible = true;
-                                update = false;
                             }
                         }
                     }
@@ -238,7 +234,6 @@ namespace OPMS_V1.Public.ManageAds
                         lblRequired.Visible = true;
                         lblRequired.Text = "Your records has not been updated.";
                         pnlRegistration.Visible = true;
-                        update = false;
                     }
 
                 }
@@ -247,7 +242,6 @@ namespace OPMS_V1.Public.ManageAds
                     lblRequired.Visible = true;
                     lblRequired.Text = "Please accept our terms and conditions..";
                     pnlRegistration.Visible = true;
-                    update = false;
                 }
             }
         }
@@ -259,7 +253,6 @@ namespace OPMS_V1.Public.ManageAds
         protected void grdPropertyList_RowEditing(object sender, GridViewEditEventArgs e)
         {
             bool isSelected=false;
-            DataSet ds = new DataSet();
             grdPropertyList.EditIndex = e.NewEditIndex;
             string propertyType = grdPropertyList.Rows[grdPropertyList.EditIndex].Cells[3].Text;
             string propertyAdID = grdPropertyList.Rows[grdPropertyList.EditIndex].Cells[4].Text;
@@ -278,7 +271,6 @@ namespace OPMS_V1.Public.ManageAds
             if (isSelected)
             {
                 Session["EditOption"] = "true";
-                string id = Session["propertyAdType"].ToString();
                 Response.Redirect("~//Public//StartAd.aspx");
             }
             
@@ -286,7 +278,6 @@ namespace OPMS_V1.Public.ManageAds
         protected void grdIncomplete_RowEditing(object sender, GridViewEditEventArgs e)
         {
             bool isSelected = false;
-            DataSet ds = new DataSet();
             grdIncomplete.EditIndex = e.NewEditIndex;
             string propertyType = grdIncomplete.Rows[grdIncomplete.EditIndex].Cells[3].Text;
             string propertyAdID = grdIncomplete.Rows[grdIncomplete.EditIndex].Cells[4].Text;
@@ -305,7 +296,6 @@ namespace OPMS_V1.Public.ManageAds
             if (isSelected)
             {
                 Session["EditOption"] = "true";
-                string id = Session["propertyAdType"].ToString();
                 Response.Redirect("~//Public//StartAd.aspx");
             }
         }
